@@ -5,7 +5,6 @@ using System.Linq;
 using EF.Essential.BuffSystem;
 using EF.Item.Med;
 using FistVR;
-using OtherLoader;
 using UnityEngine;
 using Xunit;
 
@@ -75,12 +74,13 @@ public class JobTests : HostStarted
         CustomPowerUp item = Host.BuildMedItem(114516, hand);
         List<PowerupType> used = new List<PowerupType>();
         GM.CurrentSceneSettings.PowerupUsed += used.Add;
+        Vector3 held = item.transform.position;
 
         Host.ToMouth(item);
         Assert.Empty(used);
         Assert.True(item);
 
-        item.transform.position = new Vector3(0.3f, 1f, 0.3f);
+        item.transform.position = held;
         Host.PullCap(item.SlideObj, new FVRViveHand(), 0.03f);
         Host.ToMouth(item);
         Host.Run(1f);

@@ -46,26 +46,27 @@ public class RuleTests : HostStarted
         Host.ToMouth(item);
         Host.PullCap(item.SlideObj, new FVRViveHand(), 0.03f);
         Vector3 mouth = item.transform.position;
-        item.transform.position = mouth + new Vector3(0.17f, 0f, 0f);
-        Host.Run(Host.FrameTime);
+        System.Action<float> fromMouth = distance =>
+        {
+            item.transform.position = mouth + new Vector3(distance, 0f, 0f);
+            Host.Run(Host.FrameTime);
+        };
+        fromMouth(0.17f);
         Host.ToMouth(item);
         Assert.True(item);
 
-        item.transform.position = mouth + new Vector3(0.2f, 0f, 0f);
-        Host.Run(Host.FrameTime);
+        fromMouth(0.2f);
         item.Parent.curMount = new GameObject().AddComponent<FVRFireArmAttachmentMount>();
         Host.ToMouth(item);
         Assert.True(item);
 
         item.Parent.curMount = null;
-        item.transform.position = mouth + new Vector3(0.2f, 0f, 0f);
-        Host.Run(Host.FrameTime);
+        fromMouth(0.2f);
         item.Parent.EndInteraction(hand);
         Host.ToMouth(item);
         Assert.True(item);
 
-        item.transform.position = mouth + new Vector3(0.2f, 0f, 0f);
-        Host.Run(Host.FrameTime);
+        fromMouth(0.2f);
         Host.Grab(item.Parent, hand);
         Host.ToMouth(item);
         Assert.False(item);
