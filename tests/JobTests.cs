@@ -46,7 +46,7 @@ public class JobTests : HostStarted
     }
 
     [Fact]
-    public void J3_PulledCapMovesHalfTheHandsTravelThenComesOff()
+    public void J3_PulledCapFollowsTheHandThenComesOff()
     {
         CustomPowerUp item = Host.BuildMedItem(114516, new FVRViveHand());
         SlideSomething cap = item.SlideObj;
@@ -57,7 +57,7 @@ public class JobTests : HostStarted
 
         var positions = Host.PullCap(cap, hand, 0.03f);
 
-        Assert.Equal(new[] { 0.315f, 0.33f, 0.345f, 0.345f }, positions.Select(z => (float)System.Math.Round(z, 3)));
+        Assert.Equal(new[] { 0.329f, 0.345f }, positions.Select(z => (float)System.Math.Round(z, 3)));
         Assert.Same(cap.Pin, hand.CurrentInteractable);
         Assert.True(cap.Pin.IsHeld && cap.Pin.enabled);
         Assert.Equal(0.02f, cap.Pin.RootRigidbody.mass);

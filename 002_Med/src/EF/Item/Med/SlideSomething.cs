@@ -68,9 +68,9 @@ namespace EF.Item.Med
 
         public override void BeginInteraction(FVRViveHand hand)
         {           
-            // Hand z is taken in Pin's local space so the grab offset subtracts out and the cap
-            // does not jump.
-            this.m_handZOffset = this.Pin.transform.InverseTransformPoint(hand.Input.FilteredPos).z;         
+            // Hand z is taken in the slider's parent space, which the slider does not move, so the
+            // grab offset subtracts out and the cap does not jump.
+            this.m_handZOffset = base.transform.parent.InverseTransformPoint(hand.Input.FilteredPos).z;         
             // Each grab resumes from the accumulated travel instead of restarting at zero.
             this.m_ThisInteractionTotalPos = this.m_TotalPosChange;
             Pin.GrabPointTransform.localPosition = new Vector3(0f, 0f, 0f);
@@ -93,7 +93,7 @@ namespace EF.Item.Med
         {
             if (base.IsHeld && !this.m_hasPinDetached)
             {               
-                float num = this.Pin.transform.InverseTransformPoint(this.m_hand.Input.FilteredPos).z;                
+                float num = base.transform.parent.InverseTransformPoint(this.m_hand.Input.FilteredPos).z;                
                 float num2 = num - this.m_handZOffset;                
                 // Averages with the last value to damp hand jitter; e.g. previous 0.02 and new
                 // 0.04 give 0.03.
