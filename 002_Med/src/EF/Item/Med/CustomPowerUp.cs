@@ -25,7 +25,7 @@ namespace EF.Item.Med
         {
             // Without a slider, ReadyForUse keeps its inspector value and nothing ever changes it.
             if (!SlideObj) return;          
-            SlideObj.OnDetach += new SlideSomething.Detach(ActiveThis);
+            SlideObj.OnDetach += ActiveThis;
         }
 
 
@@ -59,10 +59,8 @@ namespace EF.Item.Med
         {           
             SM.PlayCoreSound(FVRPooledAudioType.UIChirp, AudEvent_DIng, base.transform.position);            
             GM.CurrentSceneSettings.OnPowerupUse((PowerupType)this.PowerupType);    
-            // The hand is kept because EndInteraction may clear Parent's reference to it.
-            FVRViveHand FVRhand = hand;
             Parent.EndInteraction(hand);
-            FVRhand.ForceSetInteractable(null);
+            hand.ForceSetInteractable(null);
             GM.CurrentPlayerBody.ActivatePower((PowerupType)PowerupType, PowerUpIntensity.Medium, PowerUpDuration.Full, false, false, -1f);
             // Destroyed after the power is applied, so each item grants it once.
             UnityEngine.Object.Destroy(base.gameObject);    
