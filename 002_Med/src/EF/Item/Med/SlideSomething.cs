@@ -73,7 +73,7 @@ namespace EF.Item.Med
             this.m_handZOffset = base.transform.parent.InverseTransformPoint(hand.Input.FilteredPos).z;         
             // Each grab resumes from the accumulated travel instead of restarting at zero.
             this.m_ThisInteractionTotalPos = this.m_TotalPosChange;
-            Pin.GrabPointTransform.localPosition = new Vector3(0f, 0f, 0f);
+            Pin.GrabPointTransform.localPosition = Vector3.zero;
             base.GrabPointTransform.position = this.Pin.transform.position;           
             base.BeginInteraction(hand);
         }
@@ -93,11 +93,11 @@ namespace EF.Item.Med
         {
             if (base.IsHeld && !this.m_hasPinDetached)
             {               
-                float num = base.transform.parent.InverseTransformPoint(this.m_hand.Input.FilteredPos).z;                
-                float num2 = num - this.m_handZOffset;                
+                float handZ = base.transform.parent.InverseTransformPoint(this.m_hand.Input.FilteredPos).z;                
+                float handDistance = handZ - this.m_handZOffset;                
                 // Averages with the last value to damp hand jitter; e.g. previous 0.02 and new
                 // 0.04 give 0.03.
-                this.m_CurrentHandDistance = (this.m_CurrentHandDistance + num2) * 0.5f;
+                this.m_CurrentHandDistance = (this.m_CurrentHandDistance + handDistance) * 0.5f;
                 this.m_TotalPosChange = this.m_ThisInteractionTotalPos + this.m_CurrentHandDistance;
 
 
@@ -117,7 +117,7 @@ namespace EF.Item.Med
                         // Pin follows the slider and its grab point is zeroed so a later grab
                         // lines up with it.
                         this.Pin.transform.position = base.transform.position;
-                        Pin.GrabPointTransform.localPosition = new Vector3(0f, 0f, 0f);
+                        Pin.GrabPointTransform.localPosition = Vector3.zero;
                     }
                 }
                 else
@@ -134,7 +134,7 @@ namespace EF.Item.Med
                         base.transform.localPosition = new Vector3(this.m_StartSliderPos.x, this.m_StartSliderPos.y, this.m_StartSliderPos.z + this.m_TotalPosChange);
 
                         this.Pin.transform.position = base.transform.position;
-                        Pin.GrabPointTransform.localPosition = new Vector3(0f, 0f, 0f);
+                        Pin.GrabPointTransform.localPosition = Vector3.zero;
                     }
                 }
             }
