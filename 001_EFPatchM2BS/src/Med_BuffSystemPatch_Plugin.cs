@@ -456,16 +456,16 @@ namespace EF.Patch.M2BS
             Trigen.PowerupType = 114541;
             BuffItemsList.Add(Trigen);
 
-            var ZagustinᛉTablets = new EF.Essential.BuffSystem.BuffItem();
-            ZagustinᛉTablets.PowerupType = 114547;
+            var ZagustinTablets = new EF.Essential.BuffSystem.BuffItem();
+            ZagustinTablets.PowerupType = 114547;
             // This item uses the same 0.15 of health as the lowest kit, and also stops bleeding
             // for a window of 120.
-            ZagustinᛉTablets.Effect.isAddHealthPercent = true;
-            ZagustinᛉTablets.Effect.AddHealthPercent = 0.15f;
-            ZagustinᛉTablets.Effect.isRemoveBleeding = true;
-            ZagustinᛉTablets.Effect.isBleedingKillers = true;
-            ZagustinᛉTablets.Effect.BleedingKillersTime = 120;
-            BuffItemsList.Add(ZagustinᛉTablets);
+            ZagustinTablets.Effect.isAddHealthPercent = true;
+            ZagustinTablets.Effect.AddHealthPercent = 0.15f;
+            ZagustinTablets.Effect.isRemoveBleeding = true;
+            ZagustinTablets.Effect.isBleedingKillers = true;
+            ZagustinTablets.Effect.BleedingKillersTime = 120;
+            BuffItemsList.Add(ZagustinTablets);
         }
     }
 }
