@@ -24,7 +24,7 @@ public abstract class HostStarted
 public class JobTests : HostStarted
 {
     [Fact]
-    public void J1_MedPluginRegistersItsBundlesFromItsFolder()
+    public void MedPluginRegistersItsBundlesFromItsFolder()
     {
         string folder = Path.GetDirectoryName(typeof(EscapeFrame_Item_MedPlugin).Assembly.Location);
         Assert.Equal(new[] { "ef.item.med LoadAny", "ef.item.med.coli LoadLast" },
@@ -33,7 +33,7 @@ public class JobTests : HostStarted
     }
 
     [Fact]
-    public void J2_EssentialRegistersThePatchItemsFromThePluginFolder()
+    public void EssentialRegistersThePatchItemsFromThePluginFolder()
     {
         var items = Host.Essential.Buffs.Patches["EF.Patch.M2BS"];
         Assert.Equal(Enumerable.Range(114514, 34), items.Select(i => i.PowerupType).OrderBy(t => t));
@@ -46,7 +46,7 @@ public class JobTests : HostStarted
     }
 
     [Fact]
-    public void J3_PulledCapFollowsTheHandThenComesOff()
+    public void PulledCapFollowsTheHandThenComesOff()
     {
         CustomPowerUp item = Host.BuildMedItem(114516, new FVRViveHand());
         SlideSomething cap = item.SlideObj;
@@ -68,7 +68,7 @@ public class JobTests : HostStarted
     }
 
     [Fact]
-    public void J4_UncappedItemAtTheMouthFiresItsPowerUpOnce()
+    public void UncappedItemAtTheMouthFiresItsPowerUpOnce()
     {
         FVRViveHand hand = new FVRViveHand();
         CustomPowerUp item = Host.BuildMedItem(114516, hand);
@@ -91,7 +91,7 @@ public class JobTests : HostStarted
     }
 
     [Fact]
-    public void J5_Hp3HealsAHurtBleedingPlayerAndStopsTheBleeding()
+    public void Hp3HealsAHurtBleedingPlayerAndStopsTheBleeding()
     {
         GM.CurrentSceneSettings.OnPowerupUse((PowerupType)114516);
 
